@@ -283,45 +283,42 @@ namespace CPDev
         public bool IsBorder
         {
             get { return (frameCheckBoxes & (int)frameChBox.IsBorder) > 0; }
-            // The setter can only turn a flag on. Assigning false leaves frameCheckBoxes as it is,
-            // so a flag cannot be cleared through this property. The same holds for every flag
-            // property below.
-            set { frameCheckBoxes = value == true ? frameCheckBoxes |= (int)frameChBox.IsBorder : frameCheckBoxes; }
+            set { frameCheckBoxes = value == true ? frameCheckBoxes |= (int)frameChBox.IsBorder : frameCheckBoxes & ~(int)frameChBox.IsBorder; }
         }
         public bool IsTable
         {
             get { return (frameCheckBoxes & (int)frameChBox.IsTable) > 0; }
-            set { frameCheckBoxes = value == true ? frameCheckBoxes |= (int)frameChBox.IsTable : frameCheckBoxes; }
+            set { frameCheckBoxes = value == true ? frameCheckBoxes |= (int)frameChBox.IsTable : frameCheckBoxes & ~(int)frameChBox.IsTable; }
         }
         public bool IsTitle
         {
             get { return (frameCheckBoxes & (int)frameChBox.IsTitle) > 0; }
-            set { frameCheckBoxes = value == true ? frameCheckBoxes |= (int)frameChBox.IsTitle : frameCheckBoxes; }
+            set { frameCheckBoxes = value == true ? frameCheckBoxes |= (int)frameChBox.IsTitle : frameCheckBoxes & ~(int)frameChBox.IsTitle; }
         }
         public bool IsProjectName
         {
             get { return (frameCheckBoxes & (int)frameChBox.IsProjName) > 0; }
-            set { frameCheckBoxes = value == true ? frameCheckBoxes |= (int)frameChBox.IsProjName : frameCheckBoxes; }
+            set { frameCheckBoxes = value == true ? frameCheckBoxes |= (int)frameChBox.IsProjName : frameCheckBoxes & ~(int)frameChBox.IsProjName; }
         }
         public bool IsPouName
         {
             get { return (frameCheckBoxes & (int)frameChBox.IsPouName) > 0; }
-            set { frameCheckBoxes = value == true ? frameCheckBoxes |= (int)frameChBox.IsPouName : frameCheckBoxes; }
+            set { frameCheckBoxes = value == true ? frameCheckBoxes |= (int)frameChBox.IsPouName : frameCheckBoxes & ~(int)frameChBox.IsPouName; }
         }
         public bool IsFilename
         {
             get { return (frameCheckBoxes & (int)frameChBox.IsFileName) > 0; }
-            set { frameCheckBoxes = value == true ? frameCheckBoxes |= (int)frameChBox.IsFileName : frameCheckBoxes; }
+            set { frameCheckBoxes = value == true ? frameCheckBoxes |= (int)frameChBox.IsFileName : frameCheckBoxes & ~(int)frameChBox.IsFileName; }
         }
         public bool IsDate
         {
             get { return (frameCheckBoxes & (int)frameChBox.IsDate) > 0; }
-            set { frameCheckBoxes = value == true ? frameCheckBoxes |= (int)frameChBox.IsDate : frameCheckBoxes; }
+            set { frameCheckBoxes = value == true ? frameCheckBoxes |= (int)frameChBox.IsDate : frameCheckBoxes & ~(int)frameChBox.IsDate; }
         }
         public bool IsPageNumber
         {
             get { return (frameCheckBoxes & (int)frameChBox.IsPage) > 0; }
-            set { frameCheckBoxes = value == true ? frameCheckBoxes |= (int)frameChBox.IsPage : frameCheckBoxes; }
+            set { frameCheckBoxes = value == true ? frameCheckBoxes |= (int)frameChBox.IsPage : frameCheckBoxes & ~(int)frameChBox.IsPage; }
         }
 
         public virtual void EnterExecutionMode(object onlineManager)
