@@ -258,11 +258,11 @@ namespace CPDev.Public
         }
 
         /// <summary>
-        /// This constructor sets nothing. The fields keep their initializers, but the four string
-        /// formats do not get the alignments the default constructor applies.
+        /// Same as the default constructor, with the given page rectangle as the border.
         /// </summary>
-        public PrintDocSettings(int x, int y, int width, int height)
+        public PrintDocSettings(int x, int y, int width, int height) : this()
         {
+            border = new Rectangle(x, y, width, height);
         }
 
         /// <summary>
