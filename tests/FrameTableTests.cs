@@ -33,10 +33,27 @@ namespace CPDev.Tests
         }
 
         [Fact]
+        public void AlignmentConstructorPlacesBottomTablesAndDrawsAsTheOthers()
+        {
+            Assert.Equal(new Rectangle(0, 500, 630, 60), new FrameTable(1000, 500, ContentAlignment.BottomLeft).Rect);
+            FrameTable bottomRight = new FrameTable(1000, 500, ContentAlignment.BottomRight);
+            Assert.Equal(new Rectangle(370, 500, 630, 60), bottomRight.Rect);
+            Assert.Equal(370 + 560, bottomRight.PageNumber.Rect.X);
+
+            Bitmap aligned = Drawn(new FrameTable(0, 0, ContentAlignment.TopLeft));
+            Bitmap placed = Drawn(new FrameTable(0, 0));
+            for (int x = 0; x < aligned.Width; x++)
+                for (int y = 0; y < aligned.Height; y++)
+                    Assert.Equal(placed.GetPixel(x, y), aligned.GetPixel(x, y));
+        }
+
+        [Fact]
         public void DrawPaintsVisibleCellBordersOnly()
         {
-            Bitmap shown = Drawn(2047);
-            Bitmap hidden = Drawn(2047 & ~1024);
+            Bitmap shown = Drawn(new FrameTable(0, 0));
+            FrameTable table = new FrameTable(0, 0);
+            table.checkBoxes &= ~1024;
+            Bitmap hidden = Drawn(table);
             // PageNumber spans 570..640 and 50..70 when drawn at (10, 10); Date ends at 570.
             Assert.True(IsInk(shown.GetPixel(600, 70)));
             Assert.True(IsInk(shown.GetPixel(640, 60)));
@@ -46,14 +63,12 @@ namespace CPDev.Tests
             Assert.True(IsInk(hidden.GetPixel(10, 10)));
         }
 
-        private static Bitmap Drawn(int checkBoxes)
+        private static Bitmap Drawn(FrameTable table)
         {
             Bitmap bitmap = new Bitmap(700, 100);
             using (Graphics g = Graphics.FromImage(bitmap))
             {
                 g.Clear(Color.White);
-                FrameTable table = new FrameTable(0, 0);
-                table.checkBoxes = checkBoxes;
                 table.Draw(10, 10, g);
             }
             return bitmap;

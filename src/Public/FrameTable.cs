@@ -54,7 +54,7 @@ namespace CPDev.Public
 
         /// <summary>
         /// The layout is placed only in the switch below. Alignments other than the three listed
-        /// leave Rect empty, and SetupDrawFormat is never called, so drawFormat keeps its defaults.
+        /// leave Rect empty.
         /// </summary>
         public FrameTable(int contentWidth, int contentHeight, ContentAlignment alignment)
         {
@@ -67,11 +67,12 @@ namespace CPDev.Public
                 case ContentAlignment.BottomLeft:
                     CalculateCoodinates(0, contentHeight);
                     break;
-                // BottomRight gets the same origin as TopLeft.
                 case ContentAlignment.BottomRight:
-                    CalculateCoodinates(0, 0);
+                    CalculateCoodinates(0, contentHeight);
+                    CalculateCoodinates(contentWidth - Rect.Width, contentHeight);
                     break;
             }
+            SetupDrawFormat();
         }
 
         public FrameTable(int x, int y)
