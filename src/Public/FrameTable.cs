@@ -122,6 +122,7 @@ namespace CPDev.Public
             SetVisibles();
             Rect.X = x;
             Rect.Y = y;
+            Rect.Width = 0;
             Rect.Height = 0;
             PlaceRow(Subject, Company);
             PlaceRow(ProjName, Version, PouName, Author);
