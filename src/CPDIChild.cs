@@ -283,42 +283,42 @@ namespace CPDev
         public bool IsBorder
         {
             get { return (frameCheckBoxes & (int)frameChBox.IsBorder) > 0; }
-            set { frameCheckBoxes = value == true ? frameCheckBoxes |= (int)frameChBox.IsBorder : frameCheckBoxes & ~(int)frameChBox.IsBorder; }
+            set { frameCheckBoxes = value == true ? frameCheckBoxes | (int)frameChBox.IsBorder : frameCheckBoxes & ~(int)frameChBox.IsBorder; }
         }
         public bool IsTable
         {
             get { return (frameCheckBoxes & (int)frameChBox.IsTable) > 0; }
-            set { frameCheckBoxes = value == true ? frameCheckBoxes |= (int)frameChBox.IsTable : frameCheckBoxes & ~(int)frameChBox.IsTable; }
+            set { frameCheckBoxes = value == true ? frameCheckBoxes | (int)frameChBox.IsTable : frameCheckBoxes & ~(int)frameChBox.IsTable; }
         }
         public bool IsTitle
         {
             get { return (frameCheckBoxes & (int)frameChBox.IsTitle) > 0; }
-            set { frameCheckBoxes = value == true ? frameCheckBoxes |= (int)frameChBox.IsTitle : frameCheckBoxes & ~(int)frameChBox.IsTitle; }
+            set { frameCheckBoxes = value == true ? frameCheckBoxes | (int)frameChBox.IsTitle : frameCheckBoxes & ~(int)frameChBox.IsTitle; }
         }
         public bool IsProjectName
         {
             get { return (frameCheckBoxes & (int)frameChBox.IsProjName) > 0; }
-            set { frameCheckBoxes = value == true ? frameCheckBoxes |= (int)frameChBox.IsProjName : frameCheckBoxes & ~(int)frameChBox.IsProjName; }
+            set { frameCheckBoxes = value == true ? frameCheckBoxes | (int)frameChBox.IsProjName : frameCheckBoxes & ~(int)frameChBox.IsProjName; }
         }
         public bool IsPouName
         {
             get { return (frameCheckBoxes & (int)frameChBox.IsPouName) > 0; }
-            set { frameCheckBoxes = value == true ? frameCheckBoxes |= (int)frameChBox.IsPouName : frameCheckBoxes & ~(int)frameChBox.IsPouName; }
+            set { frameCheckBoxes = value == true ? frameCheckBoxes | (int)frameChBox.IsPouName : frameCheckBoxes & ~(int)frameChBox.IsPouName; }
         }
         public bool IsFilename
         {
             get { return (frameCheckBoxes & (int)frameChBox.IsFileName) > 0; }
-            set { frameCheckBoxes = value == true ? frameCheckBoxes |= (int)frameChBox.IsFileName : frameCheckBoxes & ~(int)frameChBox.IsFileName; }
+            set { frameCheckBoxes = value == true ? frameCheckBoxes | (int)frameChBox.IsFileName : frameCheckBoxes & ~(int)frameChBox.IsFileName; }
         }
         public bool IsDate
         {
             get { return (frameCheckBoxes & (int)frameChBox.IsDate) > 0; }
-            set { frameCheckBoxes = value == true ? frameCheckBoxes |= (int)frameChBox.IsDate : frameCheckBoxes & ~(int)frameChBox.IsDate; }
+            set { frameCheckBoxes = value == true ? frameCheckBoxes | (int)frameChBox.IsDate : frameCheckBoxes & ~(int)frameChBox.IsDate; }
         }
         public bool IsPageNumber
         {
             get { return (frameCheckBoxes & (int)frameChBox.IsPage) > 0; }
-            set { frameCheckBoxes = value == true ? frameCheckBoxes |= (int)frameChBox.IsPage : frameCheckBoxes & ~(int)frameChBox.IsPage; }
+            set { frameCheckBoxes = value == true ? frameCheckBoxes | (int)frameChBox.IsPage : frameCheckBoxes & ~(int)frameChBox.IsPage; }
         }
 
         public virtual void EnterExecutionMode(object onlineManager)
